@@ -165,6 +165,7 @@ namespace CountdownMax
 			fname = filename;
 			this.Caption = obj.Caption;
 			this.ShowCaption = obj.ShowCaption;
+			showCaptionToolStripMenuItem.Checked = this.ShowCaption;
 			this.TargetDate = obj.TargetDate;
 			this.DateFormat = obj.DateFormat;
 			this.CounterHeight = obj.CounterHeight;

@@ -319,7 +319,7 @@ namespace CountdownMax
 		{
 			foreach (CountdownControl ctrl in countdownControls)
 			{
-				if (!ctrl.Saved)
+				if (!ctrl.Saved && ctrl.Parent != null)
 				{
 
 					DialogResult result = MessageBox.Show("The counter \"" + ctrl.Caption.Replace("\\n", " ") + "\" is not saved. Do you want to save it before closing?",
@@ -488,7 +488,8 @@ namespace CountdownMax
 				Application.DoEvents();
 				System.Threading.Thread.Sleep(100);
 
-				c.Save();
+				// A removed counter has no parent left, and its deleted file stays deleted.
+				if (c.Parent != null) c.Save();
 			}
 			pSaving.Visible = false;
 			Cursor = Cursors.Default;

@@ -54,6 +54,9 @@ namespace CountdownMax.Tests
 			Assert.False(loaded.Visible);
 			Assert.True(loaded.SeparateWindow);
 			Assert.Equal(new Point(222, 111), loaded.SeparateWindowLocation);
+
+			Click(loaded, "showCaptionToolStripMenuItem");
+			Assert.True(loaded.ShowCaption);
 		}
 
 		[Fact]

@@ -70,7 +70,7 @@ namespace CountdownMax.Tests
 		public static void Click(ToolStrip menu, string name) => Items(menu.Items).Single(i => i.Name == name).PerformClick();
 
 		/// <summary>Every item of a menu and its submenus, but for the counters' own menus under Counters...</summary>
-		static IEnumerable<ToolStripItem> Items(ToolStripItemCollection items) => items.Cast<ToolStripItem>().SelectMany(i =>
+		public static IEnumerable<ToolStripItem> Items(ToolStripItemCollection items) => items.Cast<ToolStripItem>().SelectMany(i =>
 			new[] { i }.Concat(i is ToolStripMenuItem m && !(m.Tag is CountdownControl) ? Items(m.DropDownItems) : Enumerable.Empty<ToolStripItem>()));
 
 		public static void Click(CountdownControl counter, string name) => Click(counter.rcMenu, name);
@@ -106,8 +106,14 @@ namespace CountdownMax.Tests
 
 		public static void Answer<T>(Action<T> answer) where T : Form => Answer(f => f is T, f => answer((T)f));
 
-		/// <summary>Presses a button of a MessageBox.</summary>
-		public static void AnswerMessage(string button) => Answer(f => f.GetType().Name == "MessageBoxForm", f => Press(f, button));
+		/// <summary>Presses a button of each MessageBox that opens, in turn.</summary>
+		public static void AnswerMessage(params string[] buttons) => AnswerMessage(null, buttons);
+
+		static void AnswerMessage(Form answered, string[] buttons) => Answer(f => f.GetType().Name == "MessageBoxForm" && f != answered, f =>
+		{
+			Press(f, buttons[0]);
+			if (buttons.Length > 1) AnswerMessage(f, buttons.Skip(1).ToArray());
+		});
 
 		/// <summary>Answers a ColorDialog, FontDialog or OpenFileDialog: set fills it, then OK or Open.</summary>
 		public static void AnswerCommon<T>(Action<T> set, Action<Form> fill = null) where T : CommonDialog
@@ -117,14 +123,14 @@ namespace CountdownMax.Tests
 				var dialog = (T)f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
 				set(dialog);
 				fill?.Invoke(f);
-				Press(f, f.Text == "Open" ? "Open" : "OK");
+				Press(f, dialog is OpenFileDialog ? "Open" : "OK");
 			});
 		}
 
 		public static void AnswerColor(System.Drawing.Color color) => AnswerCommon<ColorDialog>(d => d.Color = color);
 
 		/// <summary>Answers an OpenFileDialog by typing a path into its file name box.</summary>
-		public static void AnswerFile(string path) => AnswerCommon<OpenFileDialog>(d => { }, f => Descendants(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.Text == "").Text = path);
+		public static void AnswerFile(string path) => AnswerCommon<OpenFileDialog>(d => { }, f => Descendants(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path);
 
 		public static void Press(Form form, string text) => Descendants(form).OfType<Button>().First(b => b.Text.Replace("&", "") == text).PerformClick();
 
