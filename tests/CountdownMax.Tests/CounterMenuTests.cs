@@ -125,23 +125,30 @@ namespace CountdownMax.Tests
 		public void RemoveDeletesTheCounterAndItsFileOnlyAfterYes()
 		{
 			var path = Write("party", "Party", DateTime.Now.AddDays(2));
-			var counter = One("%d", DateTime.Now.AddDays(3));
-			var form = (CountdownForm)counter.ParentForm;
-			var party = Counters(form).Find(c => c.Caption == "Party");
+			OwnThread(() =>
+			{
+				var counter = One("%d", DateTime.Now.AddDays(3));
+				var form = (CountdownForm)counter.ParentForm;
+				var party = Counters(form).Find(c => c.Caption == "Party");
 
-			AnswerMessage("No");
-			Click(party, "removeToolStripMenuItem");
-			Assert.Contains(party, Counters(form));
-			Assert.True(File.Exists(path));
+				AnswerMessage("No");
+				Click(party, "removeToolStripMenuItem");
+				Assert.Contains(party, Counters(form));
+				Assert.True(File.Exists(path));
 
-			AnswerMessage("Yes");
-			Click(party, "removeToolStripMenuItem");
-			Assert.DoesNotContain(party, Counters(form));
+				party.Saved = false;
+				AnswerMessage("Yes");
+				Click(party, "removeToolStripMenuItem");
+				Assert.DoesNotContain(party, Counters(form));
+				Assert.False(File.Exists(path));
+
+				counter.Saved = false;
+				Click(form, "saveAllToolStripMenuItem");
+				Assert.False(File.Exists(path));
+				AnswerMessage("Yes");
+				Click(form, "exitToolStripMenuItem");
+			});
 			Assert.False(File.Exists(path));
-
-			counter.Saved = false;
-			Click(form, "saveAllToolStripMenuItem");
-			Assert.False(File.Exists(path), "resurrected");
 		}
 
 		[Fact]
