@@ -150,16 +150,9 @@ namespace CountdownMax
 				var cntd = new CountdownControl(s);
 				countdownControls.Add(cntd);
 
-				var tsmi = new ToolStripMenuItem(cntd.Caption.Replace("\\n", " "));
-				tsmi.CheckOnClick = true;
-				tsmi.Checked = cntd.Visible;
-				tsmi.Tag = cntd;
-				tsmi.Click += cnt_Click;
-				tsmi.DropDown = cntd.rcMenu;
-				// Index 2 keeps "Show All" and its separator at the head of the Counters submenu.
 				// Each new item lands above the previous one, so the menu ends up in the reverse
 				// of this loop's order.
-				countersToolStripMenuItem.DropDown.Items.Insert(2, tsmi);
+				AddCounterItem(cntd);
 
 				// The last file loaded supplies the default text offered by the "Set All" date
 				// format dialog.
@@ -187,6 +180,21 @@ namespace CountdownMax
 					pCounters.Controls.Add(cntd);
 				}
 			}
+		}
+
+		/// <summary>
+		/// Lists a counter under the Counters submenu, with its own menu as the item's submenu.
+		/// </summary>
+		private void AddCounterItem(CountdownControl cntd)
+		{
+			var tsmi = new ToolStripMenuItem(cntd.Caption.Replace("\\n", " "));
+			tsmi.CheckOnClick = true;
+			tsmi.Checked = cntd.Visible;
+			tsmi.Tag = cntd;
+			tsmi.Click += cnt_Click;
+			tsmi.DropDown = cntd.rcMenu;
+			// Index 2 keeps "Show All" and its separator at the head of the Counters submenu.
+			countersToolStripMenuItem.DropDown.Items.Insert(2, tsmi);
 		}
 
 		private void countdown_InitiateRestart()
@@ -384,21 +392,20 @@ namespace CountdownMax
 
 				cntd.BringToFront();
 				cntd.ReInit();
-				cntd.Save();
-				// Save may raise SaveChanged, and Saved is set again afterwards so the new counter
-				// counts as saved.
-				cntd.Saved = true;
-
-				l_Title.SendToBack();
-
-
 				// This opens the window when the first counter is created from the empty startup
-				// state.
+				// state. It comes before the save, which writes the counter's visibility.
 				if (!this.Visible)
 				{
 					this.Show();
 					AutoSizeWindow();
 				}
+				cntd.Save();
+				// Save may raise SaveChanged, and Saved is set again afterwards so the new counter
+				// counts as saved.
+				cntd.Saved = true;
+				AddCounterItem(cntd);
+
+				l_Title.SendToBack();
 			}
 		}
 

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -38,6 +39,7 @@ namespace CountdownMax.Tests
 			Assert.Equal(Color.Yellow.ToArgb(), counter.BackgroundColor.ToArgb());
 			Assert.Equal(3, counter.BorderSize);
 			Assert.True(counter.Saved);
+			Assert.True(((ToolStripMenuItem)Items(form.ContextMenuStrip.Items).Single(i => i.Tag == counter)).Checked);
 			var loaded = new CountdownControl(Path.Combine(Folder, "party.count.xml"));
 			Assert.Equal(target, loaded.TargetDate);
 			Assert.Equal(Color.Yellow.ToArgb(), loaded.BackgroundColor.ToArgb());
@@ -58,7 +60,7 @@ namespace CountdownMax.Tests
 			var form = Start();
 
 			Assert.Equal("First", Assert.Single(Counters(form)).Caption);
-			Assert.True(File.Exists(Path.Combine(Folder, "first.count.xml")));
+			Assert.True(new CountdownControl(Path.Combine(Folder, "first.count.xml")).Visible);
 			Assert.True(form.Visible);
 		}
 	}
