@@ -115,10 +115,14 @@ namespace CountdownMax
 			set 
 			{
 				backgroundpicture = value;
+				Image old = lOut.Image;
 				if (backgroundpicture != null && File.Exists(backgroundpicture))
 				{
-					lOut.Image = Image.FromFile(backgroundpicture);
+					// Read through memory, so the picture's file is not kept locked.
+					lOut.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(backgroundpicture)));
 				}
+				else lOut.Image = null;
+				if (old != null) old.Dispose();
 			} 
 		}
 
@@ -159,9 +163,8 @@ namespace CountdownMax
 		{
 			SavedCountdown obj = new SavedCountdown();
 			var ser = new XmlSerializer(obj.GetType());
-			var txtReader = new StreamReader(filename);
-			obj = (SavedCountdown)ser.Deserialize(txtReader);
-			txtReader.Close(); txtReader.Dispose();
+			using (var txtReader = new StreamReader(filename))
+				obj = (SavedCountdown)ser.Deserialize(txtReader);
 			fname = filename;
 			this.Caption = obj.Caption;
 			this.ShowCaption = obj.ShowCaption;
@@ -175,7 +178,7 @@ namespace CountdownMax
 			this.BorderSize = obj.BorderSize;
 			this.BorderColor = obj.BorderColor.ToColor();
 			// Assigning the picture path loads the image only if the file exists. A missing file
-			// leaves the path stored and the current image unchanged.
+			// leaves the path stored and shows no image.
 			this.BackgroundPicture = obj.BackgroundImagePath;
 			
 			lOut.ImageAlign = obj.ImageAlignment;
@@ -424,9 +427,10 @@ namespace CountdownMax
 				while (true)
 				{
 					if (dia.ShowDialog(this) == DialogResult.Cancel) return;
-					// Trim only strips invalid file-name characters from the ends of the name.
-					// Characters inside the name are kept, apart from ':' below.
+					// Invalid file-name characters are stripped from the ends of the name, and
+					// those inside it become '_', as ':' does below.
 					filename = dia.Result.Trim(Path.GetInvalidFileNameChars());
+					filename = string.Join("_", filename.Split(Path.GetInvalidFileNameChars()));
 					// special case removal
 					filename = filename.Replace(':', '_');
 					filepath = Path.Combine(Application.StartupPath, "countdowns");
@@ -616,14 +620,14 @@ namespace CountdownMax
 
 		private void copyTextToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			Clipboard.SetText(secret_output);
+			if (secret_output != "") Clipboard.SetText(secret_output);
 		}
 
 		private void copyCounterAsImageToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			Bitmap bm = new Bitmap(this.Width, this.Height);
 			// The bitmap covers the whole control, border included, as it currently appears.
-			this.DrawToBitmap(bm, this.DisplayRectangle);
+			this.DrawToBitmap(bm, this.ClientRectangle);
 			Clipboard.SetImage(bm);
 		}
 		#endregion Menu Items
@@ -758,7 +762,8 @@ namespace CountdownMax
 		/// </summary>
 		public void AutoSizeHeight()
 		{
-			SizeF sf = lOut.CreateGraphics().MeasureString(lOut.Text, lOut.Font);
+			SizeF sf;
+			using (Graphics g = lOut.CreateGraphics()) sf = g.MeasureString(lOut.Text, lOut.Font);
 			// Three pixels are added to the measured text height. A taller image wins instead,
 			// plus 2. Text measuring 40.6 gives 43; with a 60-pixel image the result is 62.
 			int height = (int)(sf.Height) + 3;
@@ -775,7 +780,8 @@ namespace CountdownMax
 		private void revertOptionsToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			// Reverting reloads the file this counter was saved to, then marks it saved because
-			// the display now matches the file.
+			// the display now matches the file. A counter with no saved file has nothing to revert to.
+			if (!File.Exists(fname)) return;
 			InitFileXml(fname);
 			Saved = true;
 		}

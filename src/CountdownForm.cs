@@ -51,12 +51,13 @@ namespace CountdownMax
 
 		private void Form1_Load(object sender, EventArgs e)
 		{
-			// Getting the border width 
+			LoadSettings();
+
+			// Getting the border width, after the settings have set the border style
 			bX = (Width - ClientRectangle.Width) / 2;
 
 			bY = (Height - ClientRectangle.Height) / 2;
 
-			LoadSettings();
 			LoadCountdownFiles();
 
 			// The title is sent to the back so it docks first and stays above the fill-docked
@@ -378,7 +379,7 @@ namespace CountdownMax
 				cntd.ShowCaption = true;
 				cntd.TargetDate = nc.TargetDate;
 				cntd.DateFormat = "%dd %hh %mm %ss";
-				cntd.Filename = Path.Combine(Path.Combine(Application.StartupPath, "countdowns"), nc.Filename + ".count.xml");
+				cntd.Filename = Path.Combine(Path.Combine(Application.StartupPath, "countdowns"), string.Join("_", nc.Filename.Split(Path.GetInvalidFileNameChars())) + ".count.xml");
 				cntd.Saved = false;
 
 				pCounters.Controls.Add(cntd);
@@ -511,6 +512,7 @@ namespace CountdownMax
 			LinearGradientBrush linGradBrush = new LinearGradientBrush(new Point(0, 0), new Point(0, l.ClientRectangle.Height), Color.DarkGreen, Color.LimeGreen);
 			linGradBrush.SetSigmaBellShape(0.25f, 0.75f);
 			g.FillRectangle(linGradBrush, l.ClientRectangle);
+			linGradBrush.Dispose();
 
 			g.DrawRectangle(Pens.Black, l.ClientRectangle);
 		}
@@ -532,7 +534,7 @@ namespace CountdownMax
 				}
 			}
 
-			Clipboard.SetText(sbInclude.ToString());
+			if (sbInclude.Length > 0) Clipboard.SetText(sbInclude.ToString());
 		}
 
 		private void showAllToolStripMenuItem_Click(object sender, EventArgs e)
@@ -659,7 +661,7 @@ namespace CountdownMax
 			var currentScreen = Screen.FromControl(this);
 			// If the popup would run past the right edge of the working area, it opens on the left
 			// side of the window instead.
-			if (sp.Right > currentScreen.WorkingArea.Width)
+			if (sp.Right > currentScreen.WorkingArea.Right)
 			{
 				sp.Left = this.Left - sp.Width;
 			}

@@ -89,6 +89,11 @@ namespace CountdownMax.Tests
 			Assert.Equal("Trip", counter.Caption);
 			Assert.Equal(background, counter.BackgroundColor);
 			Assert.True(counter.Saved);
+
+			var unsaved = new CountdownControl("") { Caption = "New" };
+			unsaved.Saved = false;
+			Click(unsaved, "revertOptionsToolStripMenuItem");
+			Assert.Equal("New", unsaved.Caption);
 		}
 	}
 }

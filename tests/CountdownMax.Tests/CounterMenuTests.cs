@@ -44,6 +44,11 @@ namespace CountdownMax.Tests
 
 			Click(counter, "copyTextToolStripMenuItem");
 			Assert.Equal("Trip: 2 days", Clipboard.GetText());
+			counter.DateFormat = "";
+			Click(counter, "showCaptionToolStripMenuItem");
+			Pump(800);
+			Click(counter, "copyTextToolStripMenuItem");
+			Assert.Equal("Trip: 2 days", Clipboard.GetText());
 
 			Click(counter, "copyCounterAsImageToolStripMenuItem");
 			Assert.True(Clipboard.ContainsImage());

@@ -63,13 +63,13 @@ namespace CountdownMax.Tests
 			{
 				d.Result = "trip";
 				AnswerMessage("OK");
-				Answer<TextDialog>(again => { Assert.Equal("trip1", again.Result); again.Result = "party"; Press(again, "OK"); });
+				Answer<TextDialog>(again => { Assert.Equal("trip1", again.Result); again.Result = "our/party"; Press(again, "OK"); });
 				Press(d, "OK");
 			});
 
 			Click(counter, "saveCounterToolStripMenuItem");
 
-			Assert.Equal(Path.Combine(Folder, "party.count.xml"), counter.Filename);
+			Assert.Equal(Path.Combine(Folder, "our_party.count.xml"), counter.Filename);
 			Assert.Equal("New", new CountdownControl(counter.Filename).Caption);
 			Assert.True(counter.Saved);
 		}

@@ -29,7 +29,7 @@ namespace CountdownMax.Tests
 			var form = Start();
 			var target = DateTime.Now.AddDays(5).AddHours(1).AddSeconds(30);
 
-			Answer<NewCountdown>(d => Fill(d, "Party", target, "party"));
+			Answer<NewCountdown>(d => Fill(d, "Party", target, "our/party"));
 			Click(form, "newCountdownToolStripMenuItem");
 			Pump(800);
 
@@ -40,7 +40,7 @@ namespace CountdownMax.Tests
 			Assert.Equal(3, counter.BorderSize);
 			Assert.True(counter.Saved);
 			Assert.True(((ToolStripMenuItem)Items(form.ContextMenuStrip.Items).Single(i => i.Tag == counter)).Checked);
-			var loaded = new CountdownControl(Path.Combine(Folder, "party.count.xml"));
+			var loaded = new CountdownControl(Path.Combine(Folder, "our_party.count.xml"));
 			Assert.Equal(target, loaded.TargetDate);
 			Assert.Equal(Color.Yellow.ToArgb(), loaded.BackgroundColor.ToArgb());
 			Assert.Equal(3, loaded.BorderSize);

@@ -86,6 +86,10 @@ namespace CountdownMax.Tests
 				Assert.False(c.Saved);
 			}
 			Assert.Equal(form.ClientSize.Height, Counters(form).Sum(c => c.Height) + Get<Label>(form, "l_Title").Height);
+
+			foreach (var c in Counters(form)) Click(c, "separateWindowToolStripMenuItem");
+			Click(form, "copyCounterTextToolStripMenuItem");
+			Assert.Equal(text, Clipboard.GetText());
 		}
 
 		[Fact]
