@@ -546,7 +546,7 @@ namespace CountdownMax
 			Saved = false;
 		}
 
-		private void lEftToolStripMenuItem_Click(object sender, EventArgs e)
+		private void leftToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			lOut.ImageAlign = ContentAlignment.TopLeft;
 			Saved = false;
