@@ -208,8 +208,7 @@ namespace CountdownMax
 			// Every field below is read from this one span so the parts stay consistent within a
 			// tick.
 			TimeSpan span = TargetDate - DateTime.Now;
-			string output = "";
-			output = DateFormat;
+			string output = DateFormat;
 			// Weeks are floored toward negative infinity. With 17 days left weeks is 2. With -3
 			// days (target passed) weeks is -1.
 			int weeks = (int)Math.Floor(span.Days / 7.0);

@@ -676,7 +676,7 @@ namespace CountdownMax
 
 		private void sp_ValueChanged(int value)
 		{
-			this.Opacity = ((double)value) / 10d;
+			this.Opacity = value / 10d;
 			// For example, a slider value of 8 gives an opacity of 0.8, which is shown as a
 			// transparency of about 20%.
 			l_Title.Text = "Transparency: " + (100 - (Opacity * 100)) + "%";
